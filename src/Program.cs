@@ -19,9 +19,12 @@ namespace InstallActiveX
 
                 try
                 {
-                    // Start does not wait for regsvr32, and /s suppresses its dialogs, so the
-                    // refresh prompt appears even if registration fails.
-                    System.Diagnostics.Process.Start(prc);
+                    var process = System.Diagnostics.Process.Start(prc);
+                    process.WaitForExit();
+                    if (process.ExitCode != 0)
+                    {
+                        throw new System.Exception("regsvr32 exit code " + process.ExitCode);
+                    }
                 }
                 catch (System.Exception ex)
                 {
